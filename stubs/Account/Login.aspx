@@ -10,4 +10,4 @@
         }
     }
 </script>
-<form>UserID <input name="UserID" /> DisplayName <input name="DisplayName" /> <input type="submit" /></form>
+<meta charset="utf-8" /><form>UserID <input name="UserID" /> DisplayName <input name="DisplayName" /> <input type="submit" /></form>
