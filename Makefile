@@ -17,5 +17,3 @@ test: all
 
 run: all
 	./run
-
-.PHONY: all test run

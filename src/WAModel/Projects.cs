@@ -7,7 +7,6 @@ namespace QuasaLia.WAModel.Projects
         public int CityCode { get; set; }
     }
 
-    //项目卡片显示的项目，带城市名称
     public class ProjectShowModel : Project
     {
         public string CityName { get; set; }

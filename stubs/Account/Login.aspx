@@ -10,4 +10,3 @@
         }
     }
 </script>
-<meta charset="utf-8" /><form>UserID <input name="UserID" /> DisplayName <input name="DisplayName" /> <input type="submit" /></form>

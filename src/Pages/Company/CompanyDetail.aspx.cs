@@ -83,7 +83,7 @@ public partial class Company_CompanyDetail : BasePage
             this.UCProject3.Visible = false;
             return;
         }
-        if (dt.Rows.Count == 3)
+        if (dt.Rows.Count >= 3)
         {
             this.UCProject1.Project = this.dalProject.GetProjectShowModelList("project.ProjectID=" + dt.Rows[0]["ProjectID"].ToString(), 1, 1)[0];
             this.UCProject2.Project = this.dalProject.GetProjectShowModelList("project.ProjectID=" + dt.Rows[1]["ProjectID"].ToString(), 1, 1)[0];
@@ -95,6 +95,10 @@ public partial class Company_CompanyDetail : BasePage
     private void ShowCompany()
     {
         Company com = dalCompany.GetModel(this.CompanyID);
+        if (com == null)
+        {
+            return;
+        }
         this.Title = com.CompanyName + "发现英雄之旅 – ixlenex";
         this.imgBanner.ImageUrl = ConfigurationManager.AppSettings["ImageSite"].ToString() + com.BannerPhoto;
         this.imgAD.ImageUrl = ConfigurationManager.AppSettings["ImageSite"].ToString() + com.ADPhoto;
@@ -129,6 +133,10 @@ public partial class Company_CompanyDetail : BasePage
     protected void btnSubmit_Click(object sender, EventArgs e)
     {
         Company com = dalCompany.GetModel(this.CompanyID);
+        if (com == null)
+        {
+            return;
+        }
         this.Title = com.CompanyName + "发现英雄之旅 – ixlenex";
         if (!base.CurrentUser.IsAuthenticated)
         {
