@@ -159,12 +159,12 @@ public partial class Company_CompanyDetail : BasePage
         {
             if (projList.Count < 1)
             {
-                ClientScript.RegisterClientScriptBlock(typeof(Page), "eedddd", "<script>alert('当前登录用户" + HttpUtility.JavaScriptStringEncode(base.CurrentUser.DisplayName) + "没有运行中的项目！');</script>");
+                ClientScript.RegisterClientScriptBlock(typeof(Page), "alert", "<script>alert('当前登录用户" + HttpUtility.JavaScriptStringEncode(base.CurrentUser.DisplayName) + "没有运行中的项目！');</script>");
                 return;
             }
             else
             {
-                ClientScript.RegisterClientScriptBlock(typeof(Page), "eedddd", "<script>alert('当前登录用户" + HttpUtility.JavaScriptStringEncode(base.CurrentUser.DisplayName) + "有多个运行中的项目！');</script>");
+                ClientScript.RegisterClientScriptBlock(typeof(Page), "alert", "<script>alert('当前登录用户" + HttpUtility.JavaScriptStringEncode(base.CurrentUser.DisplayName) + "有多个运行中的项目！');</script>");
                 Logger.WriteErrorLog("当前用户" + base.CurrentUser.DisplayName + "有多个运行中的项目!");
                 return;
             }
